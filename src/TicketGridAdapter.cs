@@ -1,0 +1,89 @@
+using Com.TheFallenGames.OSA.Core;
+using Com.TheFallenGames.OSA.CustomAdapters.GridView;
+using Com.TheFallenGames.OSA.DataHelpers;
+using Models.RetailerTicketList_Response;
+using Static;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class TicketGridAdapter : GridAdapter<GridParams, TicketViewsHolder>
+{
+    /// <summary>
+    /// Receives the ID of the tapped row.
+    /// </summary>
+    [SerializeField]
+    public TicketDetails GameScript;
+    /// <summary>
+    /// Ordered like Static_ResultList.ResultList_12, because a result's position there selects its
+    /// card sprite.
+    /// </summary>
+    [SerializeField]
+    public Sprite[] ResultImages_12;
+    public SimpleDataHelper<RetailerTicketList> Data { get; private set; }
+
+    protected override void Start()
+    {
+        Data = new SimpleDataHelper<RetailerTicketList>(this);
+        // Calling this initializes internal data and prepares the adapter to handle item count changes
+        base.Start();
+    }
+
+    protected override void UpdateCellViewsHolder(TicketViewsHolder newOrRecycled)
+    {
+        RetailerTicketList _Data = Data[newOrRecycled.ItemIndex];
+
+        newOrRecycled.TicketID.text = _Data.TicketID.ToString();
+        newOrRecycled.GameID.text = _Data.GameID.ToString();
+        newOrRecycled.StartPoint.text = _Data.StartPoint.ToString();
+        // The PlayPoint column shows the ticket's SalePoint.
+        newOrRecycled.PlayPoint.text = _Data.SalePoint.ToString();
+        newOrRecycled.WinPoint.text = _Data.WinPoint.ToString();
+        newOrRecycled.EndPoint.text = _Data.EndPoint.ToString();
+        newOrRecycled.ClaimStatus.text = _Data.ClaimStatus.ToString();
+        newOrRecycled.Result.text = _Data.Result.ToString();
+        if (Static_RuntimeVariable.SelectedGameType == GameType.Card_Joker)
+        {
+            if(_Data.Result != "" || _Data.Result != string.Empty)
+            {
+                int index = Static_ResultList.ResultList_12.IndexOf(_Data.Result);
+
+                newOrRecycled.ResultImg.sprite = ResultImages_12[index];
+            }
+            
+        }
+
+        // The multiplier text is written only when JackpotMultiply is not null. It gets a "- "
+        // prefix when ShowJackpot is off and is blank when it is on.
+        if (_Data.JackpotMultiply != null)
+        {
+            if(Static_RuntimeVariable.Retailer_Data.ShowJackpot == false)
+            {
+                newOrRecycled.Multiply.text = "- " + _Data.JackpotMultiply.ToString();
+            }
+            else
+            {
+                newOrRecycled.Multiply.text = string.Empty;
+            }
+           
+        }
+        newOrRecycled.DrawTime.text = _Data.DrawTime.ToString("dd-MM-yyyy hh:mm:ss tt");
+        newOrRecycled.TicketTime.text = _Data.TicketTime.ToString("dd-MM-yyyy hh:mm:ss tt");
+
+        // Tapping the row stores this ticket's ID on GameScript.
+        newOrRecycled.RowClick.onClick.AddListener(() =>
+        {
+            GameScript.SelectedTicketID = _Data.TicketID;
+        });
+    }
+
+    /// <summary>
+    /// There is no null guard, so this must run only after Start has created Data.
+    /// </summary>
+    public void BindDataToGrid(List<RetailerTicketList> newItems)
+    {
+        Data.List.Clear();
+        Data.List.AddRange(newItems);
+
+        Data.NotifyListChangedExternally();
+    }
+}
