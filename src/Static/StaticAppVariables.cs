@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using Assets.scripts.Utility;
+using Models.RetailerLogin_Response;
 using UnityEngine;
 
 namespace Static
@@ -282,5 +284,44 @@ namespace Static
         public static string Message_BalanceUpdated { get; } = "Balance update.";
         public static string Message_SingleItemAllowed { get; } = "Only 1 position allowed.";
         public static string Message_Authentication { get; } = "Contact Back Office."; 
+    }
+    /// <summary>
+    /// Kinds of game by how a result is shown; a run with no game selected shows results as text.
+    /// </summary>
+    public enum GameType
+    {
+        Number,
+        Card_Joker
+    }
+    /// <summary>
+    /// Result names of the card games; each list is ordered like its sprite arrays.
+    /// </summary>
+    public static class Static_ResultList
+    {
+        public static List<string> ResultList_12 { get; } = new List<string>
+        {
+            "JS", "JH", "JD", "JC",
+            "QS", "QH", "QD", "QC",
+            "KS", "KH", "KD", "KC"
+        };
+    }
+    /// <summary>
+    /// Pass and salt that open the encrypted prefs storage.
+    /// </summary>
+    public static class Static_SettingsVariable
+    {
+        public static string ZPlayerPrefabPass { get; } = "RetailerPrefsPass";
+        public static string ZPlayerPrefabSalt { get; } = "RetailerPrefsSalt";
+    }
+    /// <summary>
+    /// Values set while the app runs: the selected game and the logged-in retailer.
+    /// </summary>
+    public static class Static_RuntimeVariable
+    {
+        public static GameType SelectedGameType { get; set; }
+        /// <summary>
+        /// Empty until login sets it, so a list binds before then.
+        /// </summary>
+        public static RetailerData Retailer_Data { get; set; } = new RetailerData();
     }
 }

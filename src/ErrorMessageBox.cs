@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ErrorMessageBox : MonoBehaviour
+{
+    public void CloseError()
+    {
+        gameObject.SetActive(false);
+    }
+}

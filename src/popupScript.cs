@@ -1,0 +1,15 @@
+using Assets.scripts.Utility;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class popupScript : MonoBehaviour
+{
+    [SerializeField]
+    public Text txtMessage;
+
+    public void ShowPopup(string message, ErrorSeverity severity)
+    {
+        txtMessage.text = message;
+        gameObject.SetActive(true);
+    }
+}
