@@ -17,7 +17,7 @@ public class ResultHistGridAdapter : GridAdapter<GridParams, ResultHistViewsHold
     /// </summary>
     [SerializeField] Sprite[] ResultImages_12 = null;
     [SerializeField]
-    Image jackpotImage ; // Image component for the jackpot multiplier sprite
+    Image jackpotImage ; // Not read: each row shows its multiplier sprite in its own MultiplyImg
 
     /// <summary>
     /// Needs at least nine sprites ordered 2K through 10K. The switch below maps "2K" to element 0
@@ -63,17 +63,17 @@ public class ResultHistGridAdapter : GridAdapter<GridParams, ResultHistViewsHold
 
         if(Static_RuntimeVariable.Retailer_Data.ShowJackpot == false)
         {
-            if(jackpotImage != null)
+            if(newOrRecycled.MultiplyImg != null)
             {
-                jackpotImage.gameObject.SetActive(false);
+                newOrRecycled.MultiplyImg.gameObject.SetActive(false);
             }
            
         }
         else
         {
-            if (jackpotImage != null)
+            if (newOrRecycled.MultiplyImg != null)
             {
-                jackpotImage.gameObject.SetActive(true);
+                newOrRecycled.MultiplyImg.gameObject.SetActive(true);
 
             }
             // Any other value, including null, falls to default and hides the badge even when
@@ -81,44 +81,44 @@ public class ResultHistGridAdapter : GridAdapter<GridParams, ResultHistViewsHold
             switch (resultData.Multiply)
             {
                 case "2K":
-                    if (jackpotImage != null)
-                        jackpotImage.sprite = MultiplySprites[0];
+                    if (newOrRecycled.MultiplyImg != null)
+                        newOrRecycled.MultiplyImg.sprite = MultiplySprites[0];
                     break;
                 case "3K":
-                    if (jackpotImage != null)
-                        jackpotImage.sprite = MultiplySprites[1];
+                    if (newOrRecycled.MultiplyImg != null)
+                        newOrRecycled.MultiplyImg.sprite = MultiplySprites[1];
                     break;
                 case "4K":
-                    if (jackpotImage != null)
-                        jackpotImage.sprite = MultiplySprites[2];
+                    if (newOrRecycled.MultiplyImg != null)
+                        newOrRecycled.MultiplyImg.sprite = MultiplySprites[2];
                     break;
                 case "5K":
-                    if (jackpotImage != null)
-                        jackpotImage.sprite = MultiplySprites[3];
+                    if (newOrRecycled.MultiplyImg != null)
+                        newOrRecycled.MultiplyImg.sprite = MultiplySprites[3];
                     break;
                 case "6K":
-                    if (jackpotImage != null)
-                        jackpotImage.sprite = MultiplySprites[4];
+                    if (newOrRecycled.MultiplyImg != null)
+                        newOrRecycled.MultiplyImg.sprite = MultiplySprites[4];
                     break;
                 case "7K":
-                    if (jackpotImage != null)
-                        jackpotImage.sprite = MultiplySprites[5];
+                    if (newOrRecycled.MultiplyImg != null)
+                        newOrRecycled.MultiplyImg.sprite = MultiplySprites[5];
                     break;
                 case "8K":
-                    if (jackpotImage != null)
-                        jackpotImage.sprite = MultiplySprites[6];
+                    if (newOrRecycled.MultiplyImg != null)
+                        newOrRecycled.MultiplyImg.sprite = MultiplySprites[6];
                     break;
                 case "9K":
-                    if (jackpotImage != null)
-                        jackpotImage.sprite = MultiplySprites[7];
+                    if (newOrRecycled.MultiplyImg != null)
+                        newOrRecycled.MultiplyImg.sprite = MultiplySprites[7];
                     break;
                 case "10K":
-                    if (jackpotImage != null)
-                        jackpotImage.sprite = MultiplySprites[8];
+                    if (newOrRecycled.MultiplyImg != null)
+                        newOrRecycled.MultiplyImg.sprite = MultiplySprites[8];
                     break;
                 default:
-                    if (jackpotImage != null)
-                        jackpotImage.gameObject.SetActive(false);
+                    if (newOrRecycled.MultiplyImg != null)
+                        newOrRecycled.MultiplyImg.gameObject.SetActive(false);
                     break;
             }
         }

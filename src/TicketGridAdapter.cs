@@ -43,6 +43,7 @@ public class TicketGridAdapter : GridAdapter<GridParams, TicketViewsHolder>
         newOrRecycled.Result.text = _Data.Result.ToString();
         if (Static_RuntimeVariable.SelectedGameType == GameType.Card_Joker)
         {
+            newOrRecycled.ResultImg.gameObject.SetActive(_Data.Result != string.Empty);
             if(_Data.Result != "" || _Data.Result != string.Empty)
             {
                 int index = Static_ResultList.ResultList_12.IndexOf(_Data.Result);
@@ -52,7 +53,7 @@ public class TicketGridAdapter : GridAdapter<GridParams, TicketViewsHolder>
             
         }
 
-        // The multiplier text is written only when JackpotMultiply is not null. It gets a "- "
+        // The multiplier text is blank when JackpotMultiply is null. Otherwise it gets a "- "
         // prefix when ShowJackpot is off and is blank when it is on.
         if (_Data.JackpotMultiply != null)
         {
@@ -66,9 +67,14 @@ public class TicketGridAdapter : GridAdapter<GridParams, TicketViewsHolder>
             }
            
         }
+        else
+        {
+            newOrRecycled.Multiply.text = string.Empty;
+        }
         newOrRecycled.DrawTime.text = _Data.DrawTime.ToString("dd-MM-yyyy hh:mm:ss tt");
         newOrRecycled.TicketTime.text = _Data.TicketTime.ToString("dd-MM-yyyy hh:mm:ss tt");
 
+        newOrRecycled.RowClick.onClick.RemoveAllListeners();
         // Tapping the row stores this ticket's ID on GameScript.
         newOrRecycled.RowClick.onClick.AddListener(() =>
         {

@@ -40,6 +40,11 @@ namespace UnityEngine.UI
                 listeners.Add(call);
             }
 
+            public void RemoveAllListeners()
+            {
+                listeners.Clear();
+            }
+
             public void Invoke()
             {
                 foreach (Action call in listeners.ToList())

@@ -85,11 +85,15 @@ public class ListTests
         Assert.Equal("", Text(adapter, 1, "UnclaimPoint"));
     }
 
-    private ResultHistGridAdapter ResultAdapter(Image badge, Sprite[] multipliers)
+    private static bool Shown(Component adapter, int row, string name)
+    {
+        return Row(adapter, row).Find(name).gameObject.activeSelf;
+    }
+
+    private ResultHistGridAdapter ResultAdapter(Sprite[] multipliers)
     {
         ResultHistGridAdapter adapter = Adapter<ResultHistGridAdapter>(new[] { "Result", "DrawTime", "Multiply" }, new[] { "ResultImg", "MultiplyImg" });
         Stage.Assign(adapter, "ResultImages_12", cards);
-        Stage.Assign(adapter, "jackpotImage", badge);
         Stage.Assign(adapter, "MultiplySprites", multipliers);
         return adapter;
     }
@@ -97,8 +101,7 @@ public class ListTests
     [Fact]
     public void ResultHistoryInTextModeShowsTextAndTimeWithoutBadge()
     {
-        Image badge = new GameObject("Jackpot").AddComponent<Image>();
-        ResultHistGridAdapter adapter = ResultAdapter(badge, new Sprite[9]);
+        ResultHistGridAdapter adapter = ResultAdapter(new Sprite[9]);
 
         adapter.BindDataToGrid(new List<RecentResultList>
         {
@@ -109,7 +112,8 @@ public class ListTests
         Assert.Equal("7", Text(adapter, 0, "Result"));
         Assert.Equal("13-12-2026 02:05:09 PM", Text(adapter, 0, "DrawTime"));
         Assert.Equal("4", Text(adapter, 1, "Result"));
-        Assert.False(badge.gameObject.activeSelf);
+        Assert.False(Shown(adapter, 0, "MultiplyImg"));
+        Assert.False(Shown(adapter, 1, "MultiplyImg"));
     }
 
     [Fact]
@@ -117,30 +121,29 @@ public class ListTests
     {
         Static_RuntimeVariable.SelectedGameType = GameType.Card_Joker;
         Static_RuntimeVariable.Retailer_Data = new RetailerData { ShowJackpot = true };
-        Image badge = new GameObject("Jackpot").AddComponent<Image>();
         Sprite[] multipliers = Enumerable.Range(0, 9).Select(_ => new Sprite()).ToArray();
-        ResultHistGridAdapter adapter = ResultAdapter(badge, multipliers);
+        ResultHistGridAdapter adapter = ResultAdapter(multipliers);
 
         adapter.BindDataToGrid(new List<RecentResultList>
         {
-            new RecentResultList { Result = "QH", DrawTime = "2026-12-13 14:05:09", Multiply = "1K" },
+            new RecentResultList { Result = "QH", DrawTime = "2026-12-13 14:05:09", Multiply = "2K" },
             new RecentResultList { Result = "KC", DrawTime = "2026-12-13 14:20:09", Multiply = "3K" }
         });
         Assert.Equal("", Text(adapter, 0, "Result"));
         Assert.Same(cards[5], Sprite(adapter, 0, "ResultImg"));
         Assert.Same(cards[11], Sprite(adapter, 1, "ResultImg"));
-        Assert.True(badge.gameObject.activeSelf);
-        Assert.Same(multipliers[1], badge.sprite);
+        Assert.True(Shown(adapter, 0, "MultiplyImg"));
+        Assert.Same(multipliers[0], Sprite(adapter, 0, "MultiplyImg"));
+        Assert.Same(multipliers[1], Sprite(adapter, 1, "MultiplyImg"));
 
         adapter.BindDataToGrid(new List<RecentResultList> { new RecentResultList { Result = "JS", DrawTime = "2026-12-13 14:35:09", Multiply = "1K" } });
-        Assert.False(badge.gameObject.activeSelf);
+        Assert.False(Shown(adapter, 0, "MultiplyImg"));
     }
 
     [Fact]
     public void SoldTicketRowsShowCardsAndTapSelectsTheirTicket()
     {
         Static_RuntimeVariable.SelectedGameType = GameType.Card_Joker;
-        Static_RuntimeVariable.Retailer_Data = new RetailerData { ShowJackpot = true };
         TicketGridAdapter adapter = Adapter<TicketGridAdapter>(TicketTexts, new[] { "ResultImg" }, true);
         adapter.GameScript = new GameObject("TicketDetails").AddComponent<TicketDetails>();
         adapter.ResultImages_12 = cards;
@@ -154,28 +157,48 @@ public class ListTests
         Assert.Equal("9001", Text(adapter, 0, "TicketID"));
         Assert.Equal("13-12-2026 02:05:09 PM", Text(adapter, 0, "DrawTime"));
         Assert.Same(cards[2], Sprite(adapter, 0, "ResultImg"));
-        Assert.Equal("", Text(adapter, 1, "Multiply"));
+        Assert.Equal("- 2X", Text(adapter, 1, "Multiply"));
         Row(adapter, 1).GetComponent<Button>().onClick.Invoke();
         Assert.Equal(9002, adapter.GameScript.SelectedTicketID);
+
+        // Rebound cells: a ticket without result or multiplier keeps nothing of the one before.
+        Static_RuntimeVariable.Retailer_Data.ShowJackpot = true;
+        adapter.BindDataToGrid(new List<RetailerTicketList>
+        {
+            new RetailerTicketList { TicketID = 9003, Result = "", ClaimStatus = "No" },
+            new RetailerTicketList { TicketID = 9004, Result = "KH", JackpotMultiply = "2X", ClaimStatus = "No" }
+        });
+        Assert.Equal("", Text(adapter, 0, "Multiply"));
+        Assert.False(Shown(adapter, 0, "ResultImg"));
+        Assert.Equal("", Text(adapter, 1, "Multiply"));
+        Row(adapter, 0).GetComponent<Button>().onClick.Invoke();
+        Assert.Equal(9003, adapter.GameScript.SelectedTicketID);
     }
 
     [Fact]
     public void UnclaimedTicketRowsShowTheMultiplierWhenJackpotIsHidden()
     {
+        Static_RuntimeVariable.SelectedGameType = GameType.Card_Joker;
         TicketUnclaimedGridAdapter adapter = Adapter<TicketUnclaimedGridAdapter>(TicketTexts, new[] { "ResultImg" }, true);
         adapter.GameScript = new GameObject("TicketDetails").AddComponent<TicketDetails>();
+        adapter.ResultImages_12 = cards;
 
         adapter.BindDataToGrid(new List<RetailerTicketListUnclaimed>
         {
-            new RetailerTicketListUnclaimed { TicketID = 7001, Result = "5", JackpotMultiply = "2X", ClaimStatus = "No" },
+            new RetailerTicketListUnclaimed { TicketID = 7001, Result = "QS", JackpotMultiply = "2X", ClaimStatus = "No" },
             new RetailerTicketListUnclaimed { TicketID = 7002, Result = "", ClaimStatus = "No" }
         });
 
         Assert.Equal("- 2X", Text(adapter, 0, "Multiply"));
-        Assert.Equal("5", Text(adapter, 0, "Result"));
+        Assert.Equal("QS", Text(adapter, 0, "Result"));
+        Assert.Same(cards[4], Sprite(adapter, 0, "ResultImg"));
         Assert.Equal("7002", Text(adapter, 1, "TicketID"));
         Row(adapter, 0).GetComponent<Button>().onClick.Invoke();
         Assert.Equal(7001, adapter.GameScript.SelectedTicketID);
+
+        adapter.BindDataToGrid(new List<RetailerTicketListUnclaimed> { new RetailerTicketListUnclaimed { TicketID = 7003, Result = "", ClaimStatus = "No" } });
+        Assert.Equal("", Text(adapter, 0, "Multiply"));
+        Assert.False(Shown(adapter, 0, "ResultImg"));
     }
 
     [Fact]

@@ -58,7 +58,7 @@ public class WidgetTests
     }
 
     [Fact]
-    public void FlashBoxHidesOneSecondAfterStartOrWhenClicked()
+    public void FlashBoxHidesOneSecondAfterEachShowingOrWhenClicked()
     {
         FlashMsgBox box = new GameObject("FlashMsgBox").AddComponent<FlashMsgBox>();
         Host.Step(0f);
@@ -68,8 +68,12 @@ public class WidgetTests
         Assert.False(box.gameObject.activeSelf);
 
         box.ShowFlashMsg();
-        Host.Step(1f);
+        Host.Step(0.5f);
         Assert.True(box.gameObject.activeSelf);
+        Host.Step(0.5f);
+        Assert.False(box.gameObject.activeSelf);
+
+        box.ShowFlashMsg();
         box.OnPointerClick(new PointerEventData());
         Assert.False(box.gameObject.activeSelf);
     }
