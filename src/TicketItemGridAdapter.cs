@@ -25,16 +25,16 @@ public class TicketItemGridAdapter : GridAdapter<GridParams, TicketChildItemView
 
     protected override void UpdateCellViewsHolder(TicketChildItemViewsHolder newOrRecycled)
     {
-        RetailerTicketDetails _Data = Data[newOrRecycled.ItemIndex];
-        newOrRecycled.Item.text = _Data.Item;
-        newOrRecycled.Count.text = _Data.Point.ToString();
+        RetailerTicketDetails itemData = Data[newOrRecycled.ItemIndex];
+        newOrRecycled.Item.text = itemData.Item;
+        newOrRecycled.Count.text = itemData.Point.ToString();
         // The Won column is always cleared.
         newOrRecycled.Won.text = string.Empty;
         if(Static_RuntimeVariable.SelectedGameType == GameType.Card_Joker)
         {
             // Item is looked up in ResultList_12, and its position there selects the sprite in
             // ResultImages_12.
-            int index = Static_ResultList.ResultList_12.IndexOf(_Data.Item);
+            int index = Static_ResultList.ResultList_12.IndexOf(itemData.Item);
 
             newOrRecycled.ItemImg.sprite = ResultImages_12[index];
         }

@@ -31,23 +31,23 @@ public class TicketUnclaimedGridAdapter : GridAdapter<GridParams, TicketUnclaime
 
     protected override void UpdateCellViewsHolder(TicketUnclaimedViewsHolder newOrRecycled)
     {
-        RetailerTicketListUnclaimed _Data = Data[newOrRecycled.ItemIndex];
+        RetailerTicketListUnclaimed ticketData = Data[newOrRecycled.ItemIndex];
 
-        newOrRecycled.TicketID.text = _Data.TicketID.ToString();
-        newOrRecycled.GameID.text = _Data.GameID.ToString();
-        newOrRecycled.StartPoint.text = _Data.StartPoint.ToString();
+        newOrRecycled.TicketID.text = ticketData.TicketID.ToString();
+        newOrRecycled.GameID.text = ticketData.GameID.ToString();
+        newOrRecycled.StartPoint.text = ticketData.StartPoint.ToString();
         // The PlayPoint column shows the ticket's SalePoint.
-        newOrRecycled.PlayPoint.text = _Data.SalePoint.ToString();
-        newOrRecycled.WinPoint.text = _Data.WinPoint.ToString();
-        newOrRecycled.EndPoint.text = _Data.EndPoint.ToString();
-        newOrRecycled.ClaimStatus.text = _Data.ClaimStatus.ToString();
-        newOrRecycled.Result.text = _Data.Result.ToString();
+        newOrRecycled.PlayPoint.text = ticketData.SalePoint.ToString();
+        newOrRecycled.WinPoint.text = ticketData.WinPoint.ToString();
+        newOrRecycled.EndPoint.text = ticketData.EndPoint.ToString();
+        newOrRecycled.ClaimStatus.text = ticketData.ClaimStatus.ToString();
+        newOrRecycled.Result.text = ticketData.Result.ToString();
         if (Static_RuntimeVariable.SelectedGameType == GameType.Card_Joker)
         {
-            newOrRecycled.ResultImg.gameObject.SetActive(_Data.Result != string.Empty);
-            if(_Data.Result != "" || _Data.Result != string.Empty)
+            newOrRecycled.ResultImg.gameObject.SetActive(ticketData.Result != string.Empty);
+            if(ticketData.Result != "" || ticketData.Result != string.Empty)
             {
-                int index = Static_ResultList.ResultList_12.IndexOf(_Data.Result);
+                int index = Static_ResultList.ResultList_12.IndexOf(ticketData.Result);
 
                 newOrRecycled.ResultImg.sprite = ResultImages_12[index];
             }
@@ -56,11 +56,11 @@ public class TicketUnclaimedGridAdapter : GridAdapter<GridParams, TicketUnclaime
 
         // The multiplier text is blank when JackpotMultiply is null. Otherwise it gets a "- "
         // prefix when ShowJackpot is off and is blank when it is on.
-        if(_Data.JackpotMultiply != null)
+        if(ticketData.JackpotMultiply != null)
         {
             if(Static_RuntimeVariable.Retailer_Data.ShowJackpot == false)
             {
-                newOrRecycled.Multiply.text = "- " + _Data.JackpotMultiply.ToString();
+                newOrRecycled.Multiply.text = "- " + ticketData.JackpotMultiply.ToString();
             }
             else
             {
@@ -72,14 +72,14 @@ public class TicketUnclaimedGridAdapter : GridAdapter<GridParams, TicketUnclaime
         {
             newOrRecycled.Multiply.text = string.Empty;
         }    
-        newOrRecycled.DrawTime.text = _Data.DrawTime.ToString("dd-MM-yyyy hh:mm:ss tt");
-        newOrRecycled.TicketTime.text = _Data.TicketTime.ToString("dd-MM-yyyy hh:mm:ss tt");
+        newOrRecycled.DrawTime.text = ticketData.DrawTime.ToString("dd-MM-yyyy hh:mm:ss tt");
+        newOrRecycled.TicketTime.text = ticketData.TicketTime.ToString("dd-MM-yyyy hh:mm:ss tt");
 
         newOrRecycled.RowClick.onClick.RemoveAllListeners();
         // Tapping the row stores this ticket's ID on GameScript.
         newOrRecycled.RowClick.onClick.AddListener(() =>
         {
-            GameScript.SelectedTicketID = _Data.TicketID;
+            GameScript.SelectedTicketID = ticketData.TicketID;
         });
 
     }
