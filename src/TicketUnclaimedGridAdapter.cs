@@ -45,7 +45,7 @@ public class TicketUnclaimedGridAdapter : GridAdapter<GridParams, TicketUnclaime
         if (Static_RuntimeVariable.SelectedGameType == GameType.Card_Joker)
         {
             newOrRecycled.ResultImg.gameObject.SetActive(ticketData.Result != string.Empty);
-            if(ticketData.Result != "" || ticketData.Result != string.Empty)
+            if(ticketData.Result != string.Empty)
             {
                 int index = Static_ResultList.ResultList_12.IndexOf(ticketData.Result);
 
